@@ -1,5 +1,7 @@
 using System;
 
+namespace QuavoNor;
+
 /// <summary>
 /// 定数定義
 /// </summary>
