@@ -107,6 +107,10 @@ namespace QuavoNor
         /// </summary>
         private void frmFIleView_Load(object sender, EventArgs e)
         {
+            // The menu strip is hidden; Mono still gives it a row in the top panel, which pushes the
+            // tool strip with the history combo out of sight.
+            this.ToolStripContainer.TopToolStripPanel.Controls.Remove(this.MenuStrip);
+
             SQLiteConnection conn = new SQLiteConnection();
 
             try
