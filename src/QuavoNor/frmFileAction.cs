@@ -781,7 +781,7 @@ namespace QuavoNor
                     }
                     // Only a move empties the source folder, so a copy never checks the parent.
                     if (blnCopy == false)
-                        delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].ParentPath);
+                        delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
 
                     this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");
                 }
@@ -819,7 +819,7 @@ namespace QuavoNor
                         File.Delete(aryTargetInfo[nCnt].FullPath);
                     }
                     // Empty parents are removed only when the option is on.
-                    delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].ParentPath);
+                    delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
                     this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");
                 }
                 catch (Exception err)
@@ -903,7 +903,7 @@ namespace QuavoNor
                         {
                             File.Delete(aryTargetInfo[nCnt].FullPath);
                         }
-                        delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].ParentPath);
+                        delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
                     }
                 }
                 this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");

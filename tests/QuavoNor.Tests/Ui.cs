@@ -13,21 +13,33 @@ namespace QuavoNor.Tests
     /// </summary>
     static class Ui
     {
+        // Mono's Windows Forms keeps one UI thread per process, so every test's form code runs on
+        // this same STA thread.
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work =
+            new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var t = new Thread(() => { foreach (var a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
         public static void Sta(Action body)
         {
             Exception error = null;
-            var t = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
                 finally
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    done.Set();
                 }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI thread hung");
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI thread hung");
             if (error != null) throw new Exception("UI thread failed", error);
         }
 
@@ -85,19 +97,19 @@ namespace QuavoNor.Tests
             try
             {
                 act();
-                Pump(() => queue.Count == 0);
+                Pump(() => queue.Count == 0, what: "dialogs so far: " + string.Join(" | ", texts));
             }
             finally { timer.Dispose(); }
             return texts;
         }
 
         /// <summary>Processes window messages until done() holds (async handlers, timers).</summary>
-        public static void Pump(Func<bool> done, int ms = 20000)
+        public static void Pump(Func<bool> done, int ms = 20000, string what = "")
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (!done())
             {
-                if (DateTime.Now > end) throw new TimeoutException("condition not reached");
+                if (DateTime.Now > end) throw new TimeoutException("condition not reached " + what);
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
