@@ -75,6 +75,13 @@ namespace QuavoNor.Tests
             Click(f, button);
         }));
 
+        /// <summary>An answer to a save dialog: types the file name and saves.</summary>
+        public static Action<Form> SaveAs(string path) => f => f.BeginInvoke((Action)(() =>
+        {
+            All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Click(f, "Save");
+        }));
+
         /// <summary>
         /// Runs act; every modal dialog it opens gets the next answer. Returns the dialogs' texts.
         /// </summary>
