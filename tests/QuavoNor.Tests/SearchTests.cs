@@ -207,5 +207,30 @@ namespace QuavoNor.Tests
             Assert.EndsWith(",\"フォルダ\",\"\",\"\"", lines[2]);
             Assert.False(File.Exists("ExportTemp.csv") || File.Exists("ExportQuery.sql"));
         }
+
+        [Fact]
+        public void ChosenLogicalDriveIsKeptAndHeadsTheMenus()
+        {
+            Sample();
+            Ui.Sta(() =>
+            {
+                var f = Open();
+                Name(f, "b.log");
+                Click(f, "btnSearch");
+                // The scan's drive is not mounted here, so every drive is offered to choose from.
+                var explorer = C<ToolStripMenuItem>(f, "ToolStripMenuItem2_Explorer");
+                Assert.Equal("", C<Label>(f, "lblLogicalDriveName").Text);
+                Assert.Equal(System.IO.Directory.GetLogicalDrives(), explorer.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+
+                // What the re-select handler does once the drive has opened, behind the licence check.
+                string drive = System.IO.Directory.GetLogicalDrives()[0];
+                Ui.Call(f, "changeLogicalDriveName", drive);
+                var conn = Commons.openDB();
+                Assert.Equal(drive, Commons.getLogicalDriveName(conn, "1", "1"));
+                conn.Close();
+                Assert.Equal(drive, C<Label>(f, "lblLogicalDriveName").Text);
+                Assert.Equal(new[] { drive, "論理ドライブを選択し直す" }, explorer.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            });
+        }
     }
 }
