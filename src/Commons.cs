@@ -959,17 +959,20 @@ internal static class Commons
         // データベースから作業進捗情報を取得する。
         try
         {
-            // Rows are selected by drive_no and volume_no. strBaseDT is an inclusive upper bound,
-            // and the newest-first order puts the latest run at or before it in row 0.
+            // Rows are the runs whose drive_name and volume_name equal those of the run with the
+            // given drive_no and volume_no. strBaseDT is an inclusive upper bound, and the
+            // newest-first order puts the latest run at or before it in row 0.
             strQuery = "SELECT vc_created_dt, drive_no, volume_no, drive_name, volume_name";
             strQuery += " FROM tbl_progress_info";
             strQuery += " WHERE progress_status = ";
             strQuery += "9";
             strQuery += " AND progress_rate = 100";
-            strQuery += " AND drive_no = ";
+            strQuery += " AND (drive_name, volume_name) IN (SELECT drive_name, volume_name FROM tbl_progress_info";
+            strQuery += " WHERE drive_no = ";
             strQuery += "@param_drive_no";
             strQuery += " AND volume_no = ";
             strQuery += "@param_volume_no";
+            strQuery += ")";
 
             if (strBaseDT.Length > 0)
             {

@@ -3,9 +3,9 @@
 
 The real tool reads raw disks; this one records one folder tree as one scan of one partition
 into an existing QuavoNor.db (created by the program's 環境リセット), the way Commons' queries
-read the tables. Running it again on the same folder with the same drive and partition numbers
-and a later --date records the next generation; the partition's file rows are replaced by the
-folder's current state.
+read the tables. The next generation of the same folder is recorded with a later --date under a
+new drive number and the same disk and partition names (for example --drive-no 2), so that the
+first run's rows stay; recording again under the same numbers replaces that run's file rows.
 
 usage: record_scan.py DB FOLDER [--drive-no N] [--volume-no N] [--drive-name S]
                       [--volume-name S] [--date "yyyy-MM-dd HH:mm:ss"]
