@@ -838,8 +838,8 @@ namespace QuavoNor
         {
             string strCommandName = "";
 
-            //圧縮する時は、出力先フォルダが存在しているかチェックする
-            if (!Directory.Exists(Path.GetDirectoryName(strZipFilePath)))
+            //圧縮する時は、出力先フォルダが存在しているかチェックする（フォルダ部分のない名前はカレントフォルダに作成する）
+            if (Path.GetDirectoryName(strZipFilePath).Length > 0 && !Directory.Exists(Path.GetDirectoryName(strZipFilePath)))
                 Directory.CreateDirectory(Path.GetDirectoryName(strZipFilePath));
 
             //--Zipファイル作成

@@ -126,6 +126,21 @@ namespace QuavoNor.Tests
         }
 
         [Fact]
+        public void ZipWithABareNameIsWrittenInTheCurrentFolder()
+        {
+            string cwd = Environment.CurrentDirectory;
+            Directory.CreateDirectory(output);
+            Environment.CurrentDirectory = output;
+            try
+            {
+                Execute(Rows(@"\docs\a.txt"), f => { Set(f, "optZip", true); Set(f, "txtZipFileName", "bare.zip"); });
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+            Assert.True(File.Exists(Path.Combine(output, "bare.zip")));
+            Assert.EndsWith(" → OK\r\n", result);
+        }
+
+        [Fact]
         public void AMissingRowStopsTheCommandBeforeAnythingChanges()
         {
             var texts = Execute(Rows(@"\docs\a.txt", @"\docs\gone.txt"), f => Set(f, "optDelete", true), confirm: false);
