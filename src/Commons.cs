@@ -436,7 +436,7 @@ internal static class Commons
     /// データベースに接続する。
     /// </summary>
     /// <param name="strDbName">DB名。</param>
-    /// <returns>接続状況を表すSQLiteConnection（接続中ではない場合はnull）。</returns>
+    /// <returns>接続状況を表すSQLiteConnection（接続できなかった場合は開いていないもの）。</returns>
     public static SQLiteConnection openDB(string strDbName = "QuavoNor.db")
     {
         SQLiteConnection conn = new SQLiteConnection();
@@ -665,8 +665,8 @@ internal static class Commons
 
                 // Each script holds several statements, and System.Data.SQLite runs all of them in
                 // one ExecuteNonQuery.
-                SQLiteCommand command = new SQLiteCommand(aryTableScript[i], conn);
-                command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand(aryTableScript[i], conn))
+                    command.ExecuteNonQuery();
             }
             catch (Exception e01)
             {

@@ -632,8 +632,8 @@ namespace QuavoNor
             if (g_nSearchCnt < g_nSearchLimit) { return; }
             g_nSearchOffset += g_nSearchLimit;
             // The offset is advanced first and then tested against the total from the last fresh
-            // search. With 200 matches and limit 100, offset 200 is past the end.
-            if ((g_nSearchCnt > 0) && (g_nSearchCntAll > 0) && (g_nSearchOffset >= g_nSearchCntAll)) { return; }
+            // search. With 200 matches and limit 100, offset 200 is past the end and is taken back.
+            if ((g_nSearchCnt > 0) && (g_nSearchCntAll > 0) && (g_nSearchOffset >= g_nSearchCntAll)) { g_nSearchOffset -= g_nSearchLimit; return; }
             searchFileInfo(false, true);
         }
 
@@ -890,6 +890,7 @@ namespace QuavoNor
                     // width set in the designer.
                     i = (int)Math.Max(i, g.MeasureString(n.Row[0].ToString(), cmbPgInfo_Drive.Font).Width);
                 }
+                g.Dispose();
                 cmbPgInfo_Drive.DropDownWidth = i;
                 //
                 cmbPgInfo_Drive.SelectedIndex = 0;
@@ -941,6 +942,7 @@ namespace QuavoNor
                     // Same sizing as for the disk combo, measured on the volume rows.
                     i = (int)Math.Max(i, g.MeasureString(n.Row[0].ToString(), cmbPgInfo_Volume.Font).Width);
                 }
+                g.Dispose();
                 cmbPgInfo_Volume.DropDownWidth = i;
                 //
                 cmbPgInfo_Volume.SelectedIndex = 0;
@@ -2092,9 +2094,10 @@ namespace QuavoNor
             //存在しないパスが指定されたとき警告を表示する
             sfdObj.CheckPathExists = true;
             //ダイアログを表示する
-            if (sfdObj.ShowDialog() != DialogResult.OK) { return; }
+            if (sfdObj.ShowDialog() != DialogResult.OK) { sfdObj.Dispose(); return; }
             //
             strCsvExportPath = sfdObj.FileName;
+            sfdObj.Dispose();
 
             //---ファイル情報を検索する---//
             System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();

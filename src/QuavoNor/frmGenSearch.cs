@@ -703,6 +703,7 @@ namespace QuavoNor
                 {
                     nWidth = (int)Math.Max((float)nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Drive.Font).Width);
                 }
+                g.Dispose();
                 cmbPgInfo_Drive.DropDownWidth = nWidth;
 
                 cmbPgInfo_Drive.SelectedIndex = 0;
@@ -746,6 +747,7 @@ namespace QuavoNor
                 {
                     nWidth = (int)Math.Max((float)nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Volume.Font).Width);
                 }
+                g.Dispose();
                 cmbPgInfo_Volume.DropDownWidth = nWidth;
 
                 cmbPgInfo_Volume.SelectedIndex = 0;
