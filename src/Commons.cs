@@ -162,7 +162,7 @@ internal static class Commons
             // This layout sorts as text in time order, which the text comparisons on vc_created_dt
             // depend on. In a custom pattern ':' is the current culture's time separator, so the
             // output matches stored values only where that separator is ':'.
-            conv_strResult = conv_dtmSource.ToString("yyyy-MM-dd HH:mm:ss");
+            conv_strResult = conv_dtmSource.ToString(Constants.FORMAT_STRING_DB_DATETIME);
         }
         catch (Exception)
         {
@@ -197,7 +197,7 @@ internal static class Commons
                 drInsRow = dtWork.NewRow();
                 if (i == 0)
                 {
-                    drInsRow["disp"] = "（表示したいディスク、パーティションを選択してください）";
+                    drInsRow["disp"] = Constants.MSG_INF_REQUEST_SEL_CONDITION;
                     drInsRow["value"] = "";
                 }
                 else
@@ -206,7 +206,7 @@ internal static class Commons
                         + dtProgressInfo.Rows[i]["drive_name"].ToString() + ", "
                         + dtProgressInfo.Rows[i]["volume_name"].ToString();
                     // The value packs both numbers as "drive_no,volume_no", e.g. "2,1".
-                    drInsRow["value"] = dtProgressInfo.Rows[i]["drive_no"].ToString() + ","
+                    drInsRow["value"] = dtProgressInfo.Rows[i]["drive_no"].ToString() + Constants.SEPARATOR_STRING
                         + dtProgressInfo.Rows[i]["volume_no"].ToString();
                 }
 
@@ -215,7 +215,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SYSTEM_ABORT, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         // After an error the message is shown and the rows built so far are returned.
@@ -244,7 +244,7 @@ internal static class Commons
         try
         {
             // 該当ディレクトリ配下のファイル情報を取得する。
-            conv_dtChild = getFileInfo(conn, strDriveNo, strVolumeNo, strParentID, "0");
+            conv_dtChild = getFileInfo(conn, strDriveNo, strVolumeNo, strParentID, Constants.FILE_TYPE_CD_FOLDER);
 
             conv_nChildNodeCnt = conv_dtChild.Rows.Count;
             if (conv_nChildNodeCnt > 0)
@@ -267,7 +267,7 @@ internal static class Commons
                     // Every folder gets a dummy "..." child so the TreeView draws it as
                     // expandable, even a folder that turns out to be empty. Its real children are
                     // not loaded here.
-                    conv_aryChild[k].Nodes.Add("...");
+                    conv_aryChild[k].Nodes.Add(Constants.TREE_VIEW_DUMMY);
 
                     k++;
                 }
@@ -275,7 +275,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SYSTEM_ABORT, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return conv_aryChild;
@@ -311,14 +311,14 @@ internal static class Commons
         dgvData.Columns["created_dt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         // These format strings take effect only when the bound values are DateTime or numeric.
         // Text values are shown as stored.
-        dgvData.Columns["created_dt"].DefaultCellStyle.Format = "yyyy/MM/dd HH:mm:ss";
+        dgvData.Columns["created_dt"].DefaultCellStyle.Format = Constants.FORMAT_STRING_DATETIME;
         dgvData.Columns["modified_dt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        dgvData.Columns["modified_dt"].DefaultCellStyle.Format = "yyyy/MM/dd HH:mm:ss";
+        dgvData.Columns["modified_dt"].DefaultCellStyle.Format = Constants.FORMAT_STRING_DATETIME;
         dgvData.Columns["accessed_dt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        dgvData.Columns["accessed_dt"].DefaultCellStyle.Format = "yyyy/MM/dd HH:mm:ss";
+        dgvData.Columns["accessed_dt"].DefaultCellStyle.Format = Constants.FORMAT_STRING_DATETIME;
 
         dgvData.Columns["file_size"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        dgvData.Columns["file_size"].DefaultCellStyle.Format = "#,0";
+        dgvData.Columns["file_size"].DefaultCellStyle.Format = Constants.FORMAT_STRING_DVG_NUMBER_COMMA;
     }
 
     //#####################################
@@ -333,14 +333,14 @@ internal static class Commons
         foreach (DataGridViewRow DGRow in dgvData.Rows)
         {
             // フォルダ、ファイルの場合
-            if (DGRow.Cells["file_type"].Value.ToString() == "0")
+            if (DGRow.Cells["file_type"].Value.ToString() == Constants.FILE_TYPE_CD_FOLDER)
             {
                 DGRow.DefaultCellStyle.BackColor = System.Drawing.Color.LightYellow;
                 // "#,#" prints zero as an empty cell, so a folder of size 0 shows blank while 1234
                 // still reads "1,234".
-                DGRow.Cells["file_size"].Style.Format = "#,#";
+                DGRow.Cells["file_size"].Style.Format = Constants.FORMAT_STRING_DVG_NUMBER_COMMA_WITH_NULL;
             }
-            else if (DGRow.Cells["file_type"].Value.ToString() == "1")
+            else if (DGRow.Cells["file_type"].Value.ToString() == Constants.FILE_TYPE_CD_FILE)
             {
                 DGRow.DefaultCellStyle.BackColor = System.Drawing.Color.LightCyan;
             }
@@ -386,10 +386,10 @@ internal static class Commons
         // The drive's trailing backslash is removed and one is inserted before the name. So "C:\"
         // with parent "\Users\a" and name "b.txt" gives "C:\Users\a\b.txt", and an empty parent
         // gives "C:\b.txt". full_path is expected without the drive and with a leading backslash.
-        conv_strFullPath = strDriveName + conv_strParentPath + "\\" + conv_strItemName;
+        conv_strFullPath = strDriveName + conv_strParentPath + Constants.SEPARATOR_FILE_PATH + conv_strItemName;
 
         // 各タイプ別にパスの存在チェックを行う。
-        if (conv_strFileType == "0")
+        if (conv_strFileType == Constants.FILE_TYPE_CD_FOLDER)
         {
             // The check reflects the disk now, not the scan: a "0" row must be an existing folder,
             // and any other type an existing file.
@@ -411,8 +411,8 @@ internal static class Commons
         {
             if (blnShowWarnDialog)
             {
-                MessageBox.Show(string.Format("指定された{0}が存在していません。\n前回実行した「ディスク解析」以降に{0}が変更（削除、改名など）\nされた可能性がありますので、「ディスク解析」を再度実行して情報を更新\nしてください。", conv_strFileTypeName)
-                                , "DAMGUN検索PRO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(Constants.MSG_WRN_PATH_NOT_EXIST, conv_strFileTypeName)
+                                , Constants.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         else
@@ -437,25 +437,25 @@ internal static class Commons
     /// </summary>
     /// <param name="strDbName">DB名。</param>
     /// <returns>接続状況を表すSQLiteConnection（接続できなかった場合は開いていないもの）。</returns>
-    public static SQLiteConnection openDB(string strDbName = "QuavoNor.db")
+    public static SQLiteConnection openDB(string strDbName = Constants.MAIN_DB_FILE)
     {
         SQLiteConnection conn = new SQLiteConnection();
         
         try
         {
             // DBのパスを設定
-            string strDbPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
+            string strDbPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Constants.SEPARATOR_FILE_PATH;
             // The database file is looked up next to the executing assembly, not in the working
             // directory. Version=3 selects the SQLite 3 format, and System.Data.SQLite creates the
             // file if it is missing.
-            conn.ConnectionString = string.Format("Data Source={0}; Version=3;", (strDbPath + strDbName));
+            conn.ConnectionString = string.Format(Constants.SQLITE_CONNECT_STRING, (strDbPath + strDbName));
 
             // 接続を開く
             conn.Open();
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベースに接続できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_CONNECT_DB, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return conn;
@@ -670,7 +670,7 @@ internal static class Commons
             }
             catch (Exception e01)
             {
-                MessageBox.Show(string.Format("DBテーブル（{0}）の作成に失敗しました。\n（エラー概要）\n{1}", strTable, e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Constants.MSG_ERR_CREATE_DB_TABLE, strTable, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return -1;
             }
         }
@@ -735,7 +735,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（{0}）にデータを登録できませんでした。\n（エラー概要）\n{1}", strTable, e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_INS_DB_TABLE, strTable, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return -1;
         }
 
@@ -786,7 +786,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("DBテーブル（{0}）の作成に失敗しました。\n（エラー概要）\n{1}", strTable, e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_CREATE_DB_TABLE, strTable, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return -1;
         }
 
@@ -821,7 +821,7 @@ internal static class Commons
             strQuery += "  ON M1.drive_no = T1.drive_no";
             strQuery += "  AND M1.volume_no = T1.volume_no";
             strQuery += " WHERE T1.progress_status = ";
-            strQuery += "9";
+            strQuery += Constants.PROGRESS_STATUS_CD_END;
             strQuery += " AND T1.progress_rate = 100";
 
             if (strDriveNo.Length > 0)
@@ -854,7 +854,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtProgressInfo;
@@ -886,7 +886,7 @@ internal static class Commons
                 strQuery = "SELECT DISTINCT vc_created_dt";
                 strQuery += " FROM tbl_progress_info";
                 strQuery += " WHERE progress_status = ";
-                strQuery += "9";
+                strQuery += Constants.PROGRESS_STATUS_CD_END;
                 strQuery += " AND progress_rate = 100";
                 strQuery += " ORDER BY vc_created_dt DESC";
             }
@@ -896,7 +896,7 @@ internal static class Commons
                 strQuery = "SELECT DISTINCT drive_no, drive_name";
                 strQuery += " FROM tbl_progress_info";
                 strQuery += " WHERE progress_status = ";
-                strQuery += "9";
+                strQuery += Constants.PROGRESS_STATUS_CD_END;
                 strQuery += " AND progress_rate = 100";
                 strQuery += " AND vc_created_dt = '";
                 // The date goes into the SQL as a literal after convDateString_forSQLite rewrites
@@ -915,7 +915,7 @@ internal static class Commons
                 strQuery += "  ON M1.drive_no = T1.drive_no";
                 strQuery += "  AND M1.volume_no = T1.volume_no";
                 strQuery += " WHERE T1.progress_status = ";
-                strQuery += "9";
+                strQuery += Constants.PROGRESS_STATUS_CD_END;
                 strQuery += " AND T1.progress_rate = 100";
                 strQuery += " AND T1.vc_created_dt = '";
                 strQuery += convDateString_forSQLite(strVcCreateDT);
@@ -936,7 +936,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtProgressInfo;
@@ -965,7 +965,7 @@ internal static class Commons
             strQuery = "SELECT vc_created_dt, drive_no, volume_no, drive_name, volume_name";
             strQuery += " FROM tbl_progress_info";
             strQuery += " WHERE progress_status = ";
-            strQuery += "9";
+            strQuery += Constants.PROGRESS_STATUS_CD_END;
             strQuery += " AND progress_rate = 100";
             strQuery += " AND (drive_name, volume_name) IN (SELECT drive_name, volume_name FROM tbl_progress_info";
             strQuery += " WHERE drive_no = ";
@@ -993,7 +993,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtProgressInfo;
@@ -1048,7 +1048,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（{0}）にデータを登録できませんでした。\n（エラー概要）\n{1}", strTable, e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_INS_DB_TABLE, strTable, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return nRet;
@@ -1090,7 +1090,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ボリューム情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_VOLUMEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return strLogicalDriveName;
@@ -1141,7 +1141,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（{0}）にデータを登録できませんでした。\n（エラー概要）\n{1}", strTable, e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_INS_DB_TABLE, strTable, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return nRet;
@@ -1171,7 +1171,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return nResultCnt;
@@ -1240,7 +1240,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtFileInfo;
@@ -1321,7 +1321,7 @@ internal static class Commons
                 sbQuery.Append("   AND T01.file_type = '");
                 // Text values are spliced into the SQL as literals with each single quote doubled,
                 // e.g. O'Neil becomes 'O''Neil'.
-                sbQuery.Append(strType.Replace("'", "''"));
+                sbQuery.Append(strType.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                 sbQuery.Append("'");
             }
 
@@ -1365,9 +1365,9 @@ internal static class Commons
                     // stored timestamps are compared as text, which orders correctly only while
                     // they share the yyyy-MM-dd HH:mm:ss layout.
                     sbQuery.Append(" datetime('");
-                    sbQuery.Append(strCreateDTMin.Replace("'", "''"));
+                    sbQuery.Append(strCreateDTMin.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("') AND datetime('");
-                    sbQuery.Append(strCreateDTMax.Replace("'", "''"));
+                    sbQuery.Append(strCreateDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("')");
                 }
                 // それ以外の場合
@@ -1383,7 +1383,7 @@ internal static class Commons
                         sbQuery.Append(" AND T01.created_dt ");
                         sbQuery.Append(Constants.strDTOperator[nIdx]);
                         sbQuery.Append(" datetime('");
-                        sbQuery.Append(strCreateDTMax.Replace("'", "''"));
+                        sbQuery.Append(strCreateDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                         sbQuery.Append("')");
                     }
                 }
@@ -1398,9 +1398,9 @@ internal static class Commons
                     sbQuery.Append(" AND T01.modified_dt ");
                     sbQuery.Append(Constants.strDTOperator[0]);
                     sbQuery.Append(" datetime('");
-                    sbQuery.Append(strUpdateDTMin.Replace("'", "''"));
+                    sbQuery.Append(strUpdateDTMin.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("') AND datetime('");
-                    sbQuery.Append(strUpdateDTMax.Replace("'", "''"));
+                    sbQuery.Append(strUpdateDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("')");
                 }
                 // それ以外の場合
@@ -1412,7 +1412,7 @@ internal static class Commons
                         sbQuery.Append(" AND T01.modified_dt ");
                         sbQuery.Append(Constants.strDTOperator[nIdx]);
                         sbQuery.Append(" datetime('");
-                        sbQuery.Append(strUpdateDTMax.Replace("'", "''"));
+                        sbQuery.Append(strUpdateDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                         sbQuery.Append("')");
                     }
                 }
@@ -1427,9 +1427,9 @@ internal static class Commons
                     sbQuery.Append(" AND T01.accessed_dt ");
                     sbQuery.Append(Constants.strDTOperator[0]);
                     sbQuery.Append(" datetime('");
-                    sbQuery.Append(strAccessDTMin.Replace("'", "''"));
+                    sbQuery.Append(strAccessDTMin.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("') AND datetime('");
-                    sbQuery.Append(strAccessDTMax.Replace("'", "''"));
+                    sbQuery.Append(strAccessDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("')");
                 }
                 // それ以外の場合
@@ -1441,7 +1441,7 @@ internal static class Commons
                         sbQuery.Append(" AND T01.accessed_dt ");
                         sbQuery.Append(Constants.strDTOperator[nIdx]);
                         sbQuery.Append(" datetime('");
-                        sbQuery.Append(strAccessDTMax.Replace("'", "''"));
+                        sbQuery.Append(strAccessDTMax.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                         sbQuery.Append("')");
                     }
                 }
@@ -1486,13 +1486,13 @@ internal static class Commons
                     // _ in the search text acts as a wildcard, so "a_b" also matches "axb". Exact
                     // mode compares the whole name with nocase.
                     sbQuery.Append(" AND T11.file_name LIKE '%");
-                    sbQuery.Append(strFileName.Replace("'", "''"));
+                    sbQuery.Append(strFileName.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("%'");
                 }
                 else
                 {
                     sbQuery.Append(" AND T11.file_name COLLATE nocase = '");
-                    sbQuery.Append(strFileName.Replace("'", "''"));
+                    sbQuery.Append(strFileName.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("'");
                 }
             }
@@ -1507,13 +1507,13 @@ internal static class Commons
                     // drop out whenever an exclusion text is given. Wildcards behave as in the
                     // name filter.
                     sbQuery.Append(" AND T11.file_name NOT LIKE '%");
-                    sbQuery.Append(strExcludeName.Replace("'", "''"));
+                    sbQuery.Append(strExcludeName.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("%'");
                 }
                 else
                 {
                     sbQuery.Append(" AND T11.file_name COLLATE nocase <> '");
-                    sbQuery.Append(strExcludeName.Replace("'", "''"));
+                    sbQuery.Append(strExcludeName.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                     sbQuery.Append("'");
                 }
             }
@@ -1525,7 +1525,7 @@ internal static class Commons
                 // and "\Data\Sub", and also any other path beginning with that text, such as
                 // "\Database". Items whose parent has no tbl_dir_info row never match.
                 sbQuery.Append(" AND M11.full_path LIKE '");
-                sbQuery.Append(strStartFolder.Replace("'", "''"));
+                sbQuery.Append(strStartFolder.Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE));
                 sbQuery.Append("%'");
             }
 
@@ -1556,7 +1556,7 @@ internal static class Commons
         {
             // On any exception the message is shown and an empty string is returned, which
             // getFileInfo treats as nothing to run.
-            MessageBox.Show(string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SYSTEM_ABORT, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return strResultQuery;
@@ -1652,7 +1652,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtFileInfo;
@@ -1688,7 +1688,7 @@ internal static class Commons
             strQuery += " AND T1.volume_no = ";
             strQuery += "@param_volume_no";
             strQuery += " AND T1.file_type = '";
-            strQuery += "1";
+            strQuery += Constants.FILE_TYPE_CD_FILE;
             strQuery += "'";
 
             // データベースからファイル名のファイルIDを取得する。
@@ -1718,7 +1718,7 @@ internal static class Commons
             // file_name_id.
             strQuery += "SELECT M2.file_id FROM mst_exclude_file AS M2";
             strQuery += " WHERE M2.file_type = '";
-            strQuery += "1";
+            strQuery += Constants.FILE_TYPE_CD_FILE;
             strQuery += "'";
             strQuery += " AND M2.file_name COLLATE nocase = M1.file_name";
             strQuery += ")";
@@ -1747,7 +1747,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return aryParentID;
@@ -1780,17 +1780,17 @@ internal static class Commons
                                         +  " SELECT * FROM tbl_file_info"
                                         +  "  WHERE drive_no = " + "@param_drive_no"
                                         +  "  AND volume_no = " + "@param_volume_no"
-                                        +  "  AND file_type = '" + "1" + "'"
+                                        +  "  AND file_type = '" + Constants.FILE_TYPE_CD_FILE + "'"
                                         +  "  AND file_id = " + "@param_file_id"
                                         +  " UNION ALL"
                                         +  " SELECT RT1.* FROM tbl_file_info AS RT1, rc"
                                         +  "  WHERE RT1.drive_no = " + "@param_drive_no"
                                         +  "  AND RT1.volume_no = " + "@param_volume_no"
-                                        +  "  AND RT1.file_type = '" + "0" + "'"
+                                        +  "  AND RT1.file_type = '" + Constants.FILE_TYPE_CD_FOLDER + "'"
                                         +  "  AND RT1.file_id = rc.parent_id"
-                                        +  "  AND rc.parent_id > " + "5"
+                                        +  "  AND rc.parent_id > " + Constants.DB_ROOT_PARENT_ID
                                         +  ") "
-                                        + "SELECT T12.*, GROUP_CONCAT(T11.file_name, '" + "\\" + "') AS file_path"
+                                        + "SELECT T12.*, GROUP_CONCAT(T11.file_name, '" + Constants.SEPARATOR_FILE_PATH + "') AS file_path"
                                         + " FROM ("
                                         + "  SELECT T1.*, M1.file_name AS file_name"
                                         + "   FROM rc AS T1"
@@ -1800,7 +1800,7 @@ internal static class Commons
                                         + " , tbl_file_info AS T12"
                                         + " WHERE T12.drive_no = " + "@param_drive_no"
                                         + " AND T12.volume_no = " + "@param_volume_no"
-                                        + " AND T12.file_type = '" + "1" + "'"
+                                        + " AND T12.file_type = '" + Constants.FILE_TYPE_CD_FILE + "'"
                                         + " AND T12.file_id = " + "@param_file_id"
                                         , conn);
             da.SelectCommand.Parameters.AddWithValue("@param_drive_no", strDriveNo);
@@ -1813,7 +1813,7 @@ internal static class Commons
         }
         catch (Exception e01)
         {
-            MessageBox.Show(string.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", e01.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         return dtFileInfo;

@@ -115,15 +115,15 @@ namespace QuavoNor
 
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                     return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -138,8 +138,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -164,7 +164,7 @@ namespace QuavoNor
 
             // The value must be exactly two non-blank parts, drive number and volume number,
             // separated by a comma. Anything else is ignored.
-            string[] arrValues = cmbProgressInfo.ComboBox.SelectedValue.ToString().Split(new char[] { ',' });
+            string[] arrValues = cmbProgressInfo.ComboBox.SelectedValue.ToString().Split(new char[] { Constants.SEPARATOR_STRING_CHAR });
 
             if (arrValues.Length != 2
                 || arrValues[0].Trim().Length <= 0
@@ -177,15 +177,15 @@ namespace QuavoNor
 
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                     return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -204,7 +204,7 @@ namespace QuavoNor
                 string strVolumeNo = this.strCurrentVolumeNo;
                 // The root folder key is the fixed "5". AfterSelect uses the same value for the
                 // level-0 node, so the two must stay in step.
-                string strParentFolderNo = "5";
+                string strParentFolderNo = Constants.DB_ROOT_PARENT_ID;
 
                 trvFolders.Nodes.Clear();
                 lsvFiles.Clear();
@@ -212,7 +212,7 @@ namespace QuavoNor
 
                 // The root text is a single backslash, so child FullPaths start with a doubled
                 // one. AfterSelect collapses that.
-                System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode("\\", 0, 1);
+                System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode(Constants.TREE_VIEW_ROOT, 0, 1);
                 trvFolders.Nodes.Add(node);
 
                 System.Windows.Forms.TreeNode[] childNodes = Commons.makeChildTreeNodes(conn, strDriveNo, strVolumeNo, strParentFolderNo);
@@ -225,8 +225,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -246,7 +246,7 @@ namespace QuavoNor
             // Children load only once. A node is filled when it has no children, or its only child
             // has an empty Name or the text "...", which marks a placeholder.
             if (e.Node.GetNodeCount(false) > 1
-                || (e.Node.GetNodeCount(false) == 1 && e.Node.Nodes[0].Name != "" && e.Node.Nodes[0].Text != "..."))
+                || (e.Node.GetNodeCount(false) == 1 && e.Node.Nodes[0].Name != "" && e.Node.Nodes[0].Text != Constants.TREE_VIEW_DUMMY))
                 return;
 
             SQLiteConnection conn = new SQLiteConnection();
@@ -255,15 +255,15 @@ namespace QuavoNor
 
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                     return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -287,8 +287,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -305,15 +305,15 @@ namespace QuavoNor
 
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                     return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -326,7 +326,7 @@ namespace QuavoNor
                     // With child "Windows" under the root, FullPath is "\\Windows". The replace
                     // gives "\Windows", and a drive name of "C:\" trims to "C:", giving
                     // "C:\Windows".
-                    this.lblStatus.Text = trvFolders.SelectedNode.FullPath.Replace(@"\\", @"\");
+                    this.lblStatus.Text = trvFolders.SelectedNode.FullPath.Replace(Constants.SEPARATOR_FILE_PATH_ESCAPE, Constants.SEPARATOR_FILE_PATH);
                     if (strCurrentLogicalDriveName.Length > 0)
                     { this.lblStatus.Text = strCurrentLogicalDriveName.TrimEnd(new char[] { '\\' }) + this.lblStatus.Text; }
                 }
@@ -337,7 +337,7 @@ namespace QuavoNor
                 // The root node carries no folder number in Name, so it uses the same fixed key as
                 // the tree root.
                 if (e.Node.Level == 0)
-                    strFolderNo = "5";
+                    strFolderNo = Constants.DB_ROOT_PARENT_ID;
                 else
                     strFolderNo = e.Node.Name;
 
@@ -354,7 +354,7 @@ namespace QuavoNor
                 // and the method returns early.
                 lsvFiles.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 
-                DataTable dt = Commons.getFileInfo(conn, strDriveNo, strVolumeNo, strFolderNo, "1");
+                DataTable dt = Commons.getFileInfo(conn, strDriveNo, strVolumeNo, strFolderNo, Constants.FILE_TYPE_CD_FILE);
                 if (dt.Rows.Count <= 0)
                     return;
 
@@ -382,8 +382,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -404,10 +404,10 @@ namespace QuavoNor
             int intBakSelectedIndex = cmbProgressInfo.SelectedIndex;
 
             string strNewName = "";
-            string[] arrValues = cmbProgressInfo.ComboBox.SelectedValue.ToString().Split(new char[] { ',' });
+            string[] arrValues = cmbProgressInfo.ComboBox.SelectedValue.ToString().Split(new char[] { Constants.SEPARATOR_STRING_CHAR });
             // The display text must also have two comma-separated parts. The second part is taken
             // as the current partition name.
-            string[] arrItems = cmbProgressInfo.ComboBox.Text.Split(new char[] { ',' });
+            string[] arrItems = cmbProgressInfo.ComboBox.Text.Split(new char[] { Constants.SEPARATOR_STRING_CHAR });
 
             if (arrValues.Length != 2
                 || arrValues[0].Trim().Length <= 0
@@ -435,15 +435,15 @@ namespace QuavoNor
 
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                     return;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -462,8 +462,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -523,8 +523,8 @@ namespace QuavoNor
                     // under a wait cursor.
                     System.Windows.Forms.Cursor.Current = crsrBak;
                     MessageBox.Show(
-                         string.Format("ディスクの解析データが存在しません。\nまず「ディスク解析」を行ってから、再度実行してください。")
-                        , "DAMGUN検索PRO", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                         string.Format(Constants.MSG_WRN_EMPTY_DB_ANALYZE_DATA)
+                        , Constants.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return intProgCount;
                 }
 
@@ -556,8 +556,8 @@ namespace QuavoNor
                 Cursor.Current = crsrBak;
 
                 MessageBox.Show(
-                     string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message)
-                    , "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message)
+                    , Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 intProgCount = -1;
             }
 
@@ -582,7 +582,7 @@ namespace QuavoNor
                 if (blnFullpath)
                 {
                     sbCell.Append(this.lblStatus.Text);
-                    sbCell.Append(@"\");
+                    sbCell.Append(Constants.SEPARATOR_FILE_PATH);
                 }
 
                 foreach (ListViewItem.ListViewSubItem sub in item.SubItems)

@@ -316,7 +316,7 @@ namespace QuavoNor
                 Constants.ST_FILEINFO stTargetInfo = Commons.getFullPath_fromDataGridView(this.dgvTarget, nCnt, this.cmbSourceDrive.Text, false);
                 if (!stTargetInfo.Status)
                 {
-                    this.txtResult.Text += "エラー： 指定されたフォルダ／ファイルが存在していないためコマンドを実行できません";
+                    this.txtResult.Text += Constants.MSG_WRN_PATH_NOT_EXIST2;
                     // Returns before any file is touched; the message goes to the result box, not
                     // a dialog.
                     return;
@@ -330,7 +330,7 @@ namespace QuavoNor
                 if (this.txtOutputFolder.Text.Trim().Length <= 0)
                 {
                     this.txtOutputFolder.Focus();
-                    MessageBox.Show("格納先のフォルダが入力されていません。", "エラー", 
+                    MessageBox.Show(Constants.MSG_WRN_EMPTY_COPYMOVE_OUTPUT_FOLDER, Constants.MSG_ERR_TITLE, 
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
@@ -345,7 +345,7 @@ namespace QuavoNor
                 if (this.txtZipFileName.Text.Trim().Length <= 0)
                 {
                     this.txtZipFileName.Focus();
-                    MessageBox.Show("圧縮ファイル名が入力されていません。", "エラー",
+                    MessageBox.Show(Constants.MSG_WRN_EMPTY_MAKEZIP_FILENAME, Constants.MSG_ERR_TITLE,
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
@@ -354,8 +354,8 @@ namespace QuavoNor
                 if (System.IO.File.Exists(this.txtZipFileName.Text.Trim()))
                 {
                     this.txtZipFileName.Focus();
-                    MessageBox.Show("既に同名の圧縮ファイルが存在しています。\n既存の圧縮ファイルを削除するか、別のファイル名を指定してください。",
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Constants.MSG_WRN_ZIPFILE_EXIST,
+                        Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
@@ -370,7 +370,7 @@ namespace QuavoNor
                     // those items would land at the same archive root name.
                     if (this.dgvTarget.Rows.Count != dt.Rows.Count)
                     {
-                        MessageBox.Show("圧縮する対象内に同名のフォルダ／ファイルが複数存在しています。\n複数の同名フォルダ／ファイルを１つの圧縮ファイルに格納する場合は、\n　「元のフォルダ構成を維持したままコピー／移動／圧縮する」\nをチェックしてください。", "エラー",
+                        MessageBox.Show(Constants.MSG_WRN_ZIPFILES_DUPLICATE, Constants.MSG_ERR_TITLE,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
@@ -380,7 +380,7 @@ namespace QuavoNor
             if (this.chkSaveResultLog.Checked && this.txtResultLogFolder.Text.Trim().Length <= 0)
             {
                 this.txtResultLogFolder.Focus();
-                MessageBox.Show("ログファイルの保存先フォルダが入力されていません。", "エラー",
+                MessageBox.Show(Constants.MSG_WRN_EMPTY_RESULTLOG_FOLDER, Constants.MSG_ERR_TITLE,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
@@ -391,9 +391,9 @@ namespace QuavoNor
             {
                 string strMessage = "";
                 if (this.optMove.Checked)
-                    strMessage = string.Format("コマンド実行によりフォルダ／ファイルが{0}されます。\n\n実行してよろしいですか？", "移動");
+                    strMessage = string.Format(Constants.MSG_QES_RUN_FILECOMMAND_WITH_DELETE, "移動");
                 else
-                    strMessage = string.Format("コマンド実行によりフォルダ／ファイルが{0}されます。\n\n実行してよろしいですか？", "削除");
+                    strMessage = string.Format(Constants.MSG_QES_RUN_FILECOMMAND_WITH_DELETE, "削除");
                 // Button2 makes No the default, so pressing Enter does not run a command that
                 // moves or deletes. Zip with source deletion also uses the deletion wording.
                 result = MessageBox.Show(strMessage, this.Text,
@@ -401,7 +401,7 @@ namespace QuavoNor
             }
             else
             {
-                result = MessageBox.Show("指定されたコマンドを実行します。\n\nよろしいですか？", this.Text,
+                result = MessageBox.Show(Constants.MSG_QES_RUN_FILECOMMAND, this.Text,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             }
             
@@ -486,30 +486,30 @@ namespace QuavoNor
                         // The log is written in Shift_JIS and appended to, never truncated.
                         using (StreamWriter writer = new StreamWriter(strFileName, true, Encoding.GetEncoding("shift_jis")))
                         {
-                            writer.Write("【実行したコマンド】" + "\r\n");
-                            writer.Write(string.Format("実行日時　　　：　{0}\r\n", dt_now.ToString("yyyy/MM/dd HH:mm:ss")));
-                            writer.Write(string.Format("コマンド名　　：　{0}\r\n", strCommandName));
-                            writer.Write("選択オプション：" + "\r\n");
+                            writer.Write(Constants.MSG_INF_CMDLOG_TITLE);
+                            writer.Write(string.Format(Constants.MSG_INF_CMDLOG_DATE, dt_now.ToString(Constants.FORMAT_STRING_DATETIME)));
+                            writer.Write(string.Format(Constants.MSG_INF_CMDLOG_NAME, strCommandName));
+                            writer.Write(Constants.MSG_INF_CMDLOG_OPTION);
                             // Only options that apply to the executed command are logged, because
                             // a disabled option may still be checked from another mode.
                             if (this.chkKeepFolder.Enabled && this.chkKeepFolder.Checked)
-                                writer.Write(string.Format("　・{0}\r\n", this.chkKeepFolder.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_OPTION_DETAIL, this.chkKeepFolder.Text));
                             if (this.chkOverWrite.Enabled && this.chkOverWrite.Checked)
-                                writer.Write(string.Format("　・{0}\r\n", this.chkOverWrite.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_OPTION_DETAIL, this.chkOverWrite.Text));
                             if (this.chkDeleteZipSource.Enabled && this.chkDeleteZipSource.Checked)
-                                writer.Write(string.Format("　・{0}\r\n", this.chkDeleteZipSource.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_OPTION_DETAIL, this.chkDeleteZipSource.Text));
                             if (this.chkDeleteEmptyFolder.Enabled && this.chkDeleteEmptyFolder.Checked)
-                                writer.Write(string.Format("　・{0}\r\n", this.chkDeleteEmptyFolder.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_OPTION_DETAIL, this.chkDeleteEmptyFolder.Text));
 
                             // The output folder and archive name are logged only for the modes
                             // that use them.
                             if (this.txtOutputFolder.Enabled)
-                                writer.Write(string.Format("格納先フォルダ：　{0}\r\n", this.txtOutputFolder.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_OUTPUT, this.txtOutputFolder.Text));
                             if (this.txtZipFileName.Enabled)
-                                writer.Write(string.Format("圧縮ファイル名：　{0}\r\n", this.txtZipFileName.Text));
+                                writer.Write(string.Format(Constants.MSG_INF_CMDLOG_ZIPFILE, this.txtZipFileName.Text));
 
                             writer.Write(Environment.NewLine);
-                            writer.Write("【コマンドの実行結果】" + "\r\n");
+                            writer.Write(Constants.MSG_INF_CMDLOG_RESULT_TITLE);
                             writer.Write(this.txtResult.Text);
                         }
                         // Disables the group again, matching the locked state until the finally
@@ -528,7 +528,7 @@ namespace QuavoNor
                 catch (Exception ex)
                 {
                     //エラーメッセージを出力する
-                    MessageBox.Show(string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー",
+                    MessageBox.Show(string.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE,
                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 finally
@@ -545,8 +545,7 @@ namespace QuavoNor
                 //処理終了メッセージ
                 this.TopMost = true;
                 this.TopMost = false;
-                MessageBox.Show("コマンドの実行が終了しました。\n\n" +
-                    "今回のコマンド実行により、ディクス内のフォルダ／ファイルの構成が\n変更されたため、「ディスク解析」を再度実行することをお勧めします。", "BELLAREX",
+                MessageBox.Show(Constants.MSG_INF_EXIT_FILECOMMAND, "BELLAREX",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -766,12 +765,12 @@ namespace QuavoNor
                         strOutputPath = strOutputFolder.TrimEnd(Path.DirectorySeparatorChar);
                     }
                     this.setResultTextBox(1,
-                        "{0}「{1}」を「{2}」へ{3} ...",
+                        Constants.MSG_INF_RUN_COPYMOVE,
                         aryTargetInfo[nCnt].FileTypeName, aryTargetInfo[nCnt].FullPath,
                         strOutputPath, strCommandName, "");
 
                     // FileType "0" is handled as a folder; any other value as a file.
-                    if (aryTargetInfo[nCnt].FileType == "0")
+                    if (aryTargetInfo[nCnt].FileType == Constants.FILE_TYPE_CD_FOLDER)
                     {
                         folderCopyOrMove(blnCopy, aryTargetInfo[nCnt], strOutputPath, blnOverwrite);
                     }
@@ -783,11 +782,11 @@ namespace QuavoNor
                     if (blnCopy == false)
                         delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
 
-                    this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");
+                    this.setResultTextBox(0, Constants.MSG_INF_RUN_COMMAND_STATE_OK, "", "", "", "", "");
                 }
                 catch (Exception err)
                 {
-                    this.setResultTextBox(-1, " → エラー発生または取消操作のため処理が完了しませんでした（{0}）\r\n",
+                    this.setResultTextBox(-1, Constants.MSG_INF_RUN_COMMAND_STATE_NG,
                         "", "", "", "", err.Message);
                 }
             }
@@ -806,10 +805,10 @@ namespace QuavoNor
                 try
                 {
                     this.setResultTextBox(2,
-                        "{0}「{1}」を{2} ...",
+                        Constants.MSG_INF_RUN_DELETE,
                         aryTargetInfo[nCnt].FileTypeName, aryTargetInfo[nCnt].FullPath, "", strCommandName, "");
 
-                    if (aryTargetInfo[nCnt].FileType == "0")
+                    if (aryTargetInfo[nCnt].FileType == Constants.FILE_TYPE_CD_FOLDER)
                     {
                         // Deletes the folder with all of its contents.
                         Directory.Delete(aryTargetInfo[nCnt].FullPath, true);
@@ -820,11 +819,11 @@ namespace QuavoNor
                     }
                     // Empty parents are removed only when the option is on.
                     delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
-                    this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");
+                    this.setResultTextBox(0, Constants.MSG_INF_RUN_COMMAND_STATE_OK, "", "", "", "", "");
                 }
                 catch (Exception err)
                 {
-                    this.setResultTextBox(-1, " → エラー発生または取消操作のため処理が完了しませんでした（{0}）\r\n",
+                    this.setResultTextBox(-1, Constants.MSG_INF_RUN_COMMAND_STATE_NG,
                         "", "", "", "", err.Message);
                 }
             }
@@ -845,11 +844,11 @@ namespace QuavoNor
             //--Zipファイル作成
             if (blnDeleteZipSource)
             {
-                strCommandName = "選択された全てのフォルダ／ファイルを「{0}」へ圧縮して削除 ...";
+                strCommandName = Constants.MSG_INF_RUN_MAKEZIP_DELETE;
             }
             else
             {
-                strCommandName = "選択された全てのフォルダ／ファイルを「{0}」へ圧縮 ...";
+                strCommandName = Constants.MSG_INF_RUN_MAKEZIP;
             }
             this.setResultTextBox(3, strCommandName, "", "", strZipFilePath, "", "");
             // One try covers the whole archive, so any failure gives a single error line for the
@@ -865,7 +864,7 @@ namespace QuavoNor
                     //元のフォルダ構成を維持する場合は、親フォルダのパスを付けて格納する
                     for (int nCnt = 0; nCnt < aryTargetInfo.Count; nCnt++)
                     {
-                        if (aryTargetInfo[nCnt].FileType == "0")
+                        if (aryTargetInfo[nCnt].FileType == Constants.FILE_TYPE_CD_FOLDER)
                         {
                             // With the layout kept, entries go under ParentPath in the archive.
                             // Otherwise they sit at the root under ItemName, which is why
@@ -895,7 +894,7 @@ namespace QuavoNor
                     {
                         // FileType "0" marks a folder, which is deleted recursively; any other
                         // value is treated as a file.
-                        if (aryTargetInfo[nCnt].FileType == "0")
+                        if (aryTargetInfo[nCnt].FileType == Constants.FILE_TYPE_CD_FOLDER)
                         {
                             Directory.Delete(aryTargetInfo[nCnt].FullPath, true);
                         }
@@ -906,11 +905,11 @@ namespace QuavoNor
                         delEmptyFolder(blnDelEmptyFolder, aryTargetInfo[nCnt].DriveName + aryTargetInfo[nCnt].ParentPath);
                     }
                 }
-                this.setResultTextBox(0, " → OK\r\n", "", "", "", "", "");
+                this.setResultTextBox(0, Constants.MSG_INF_RUN_COMMAND_STATE_OK, "", "", "", "", "");
             }
             catch (Exception err)
             {
-                this.setResultTextBox(-1, " → エラー発生または取消操作のため処理が完了しませんでした（{0}）\r\n",
+                this.setResultTextBox(-1, Constants.MSG_INF_RUN_COMMAND_STATE_NG,
                     "", "", "", "", err.Message);
             }
         }

@@ -102,15 +102,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -136,7 +136,7 @@ namespace QuavoNor
                     MessageBox.Show(
                             string.Format("ディスクの解析データが存在しません。\n" +
                                     "まず「{0}」を行ってから、再度実行してください。",
-                                    "ディスク解析"),
+                                    MSG_INF_TITLE_ANALYZE),
                             "BELLAREX", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -152,8 +152,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -207,7 +207,7 @@ namespace QuavoNor
                     // header. Handled stops the grid from painting its own header over it.
                     if (dgv.SortedColumn?.Index == e.ColumnIndex)
                     {
-                        string strSortMark = (dgv.SortOrder == SortOrder.Ascending) ? "▲" : "▼";
+                        string strSortMark = (dgv.SortOrder == SortOrder.Ascending) ? DGV_SORT_ICON_ASC : DGV_SORT_ICON_DESC;
                         TextRenderer.DrawText(
                             e.Graphics, strSortMark, e.CellStyle.Font, e.CellBounds, colSort,
                             TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
@@ -235,15 +235,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -255,8 +255,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -279,15 +279,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -300,8 +300,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -510,15 +510,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -542,8 +542,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -789,7 +789,7 @@ namespace QuavoNor
             strDetail += System.Environment.NewLine;
             strDetail += "サイズ　　　　： ";
             // Folders, type "0", show "-" as their size.
-            if (strType == "0")
+            if (strType == FILE_TYPE_CD_FOLDER)
             { strDetail += "-"; }
             else
             { strDetail += Commons.convFileSizeWithUnitFull(dgvResult["file_size", nRowIdx].Value.ToString()); }
@@ -844,8 +844,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 nRec = -1;
             }
 
@@ -898,8 +898,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 nRec = -1;
             }
 
@@ -950,8 +950,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 nRec = -1;
             }
 
@@ -1028,12 +1028,7 @@ namespace QuavoNor
                 {
                     //--- ファイルのみを検索するかどうか ---//
                     if (MessageBox.Show(
-                            "「ファイルサイズに関する条件」はファイルに対してのみ適用される条件\n" +
-                            "ですので、この条件の指定に関係無く、（その他で指定された各種\n" +
-                            "条件に該当する）フォルダも検索結果に含まれることになります。\n" +
-                            "\n" +
-                            "検索対象をファイルのみに限定したい場合は、「ファイルのみ検索」を\n" +
-                            "指定する必要がありますが、変更しますか？",
+                            MSG_QES_CHANGE_FILETYPE_FILEONLY,
                             "BELLAREX", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         optFileOnly.Checked = true;
@@ -1065,14 +1060,14 @@ namespace QuavoNor
             if (chkFileNameON.Checked && (txtFileName.Text.Trim().Length <= 0))
             {
                 txtFileName.Focus();
-                MessageBox.Show("検索するファイル名が入力されていません。", "エラー",
+                MessageBox.Show(MSG_WRN_EMPTY_FILENAME, MSG_ERR_TITLE,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return blnReturn;
             }
             if (chkExcludeNameON.Checked && (txtExcludeName.Text.Trim().Length <= 0))
             {
                 txtExcludeName.Focus();
-                MessageBox.Show("除外するファイル名が入力されていません。", "エラー",
+                MessageBox.Show(MSG_WRN_EMPTY_EXCLUDENAME, MSG_ERR_TITLE,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return blnReturn;
             }
@@ -1099,17 +1094,17 @@ namespace QuavoNor
                 if (strBuff.Length <= 0)
                 {
                     txtStartFolder.Focus();
-                    MessageBox.Show("検索対象のフォルダが入力されていません。", "エラー",
+                    MessageBox.Show(MSG_WRN_EMPTY_FOLDER, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
                 // After stripping, the path must start with "\". A relative entry such as
                 // "Data\Sub" is rejected here.
-                if (!strBuff.Substring(0, 1).Equals(@"\"))
+                if (!strBuff.Substring(0, 1).Equals(SEPARATOR_FILE_PATH))
                 {
                     txtStartFolder.Focus();
-                    MessageBox.Show("格納先フォルダの入力に誤りがあります。\n（ドライブ番号または「\\」から始まる有効なフォルダ名を入力してください）",
-                                     "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(MSG_WRN_INVALID_FOLDER,
+                                     MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
             }
@@ -1119,7 +1114,7 @@ namespace QuavoNor
                     (dtpCreateDTMin.Value > dtpCreateDTMax.Value))
             {
                 dtpCreateDTMin.Focus();
-                MessageBox.Show("作成日時の入力に誤りがあります。\n（開始日時と終了日時の順序が逆になっています）", "エラー",
+                MessageBox.Show(MSG_WRN_INVALID_CREATEDT, MSG_ERR_TITLE,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return blnReturn;
             }
@@ -1128,7 +1123,7 @@ namespace QuavoNor
                     (dtpUpdateDTMin.Value > dtpUpdateDTMax.Value))
             {
                 dtpUpdateDTMin.Focus();
-                MessageBox.Show("更新日時の入力に誤りがあります。\n（開始日時と終了日時の順序が逆になっています）", "エラー",
+                MessageBox.Show(MSG_WRN_INVALID_UPDATEDT, MSG_ERR_TITLE,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return blnReturn;
             }
@@ -1137,7 +1132,7 @@ namespace QuavoNor
                     (dtpAccessDTMin.Value > dtpAccessDTMax.Value))
             {
                 dtpAccessDTMin.Focus();
-                MessageBox.Show("アクセス日時の入力に誤りがあります。\n（開始日時と終了日時の順序が逆になっています）", "エラー",
+                MessageBox.Show(MSG_WRN_INVALID_ACCESSDT, MSG_ERR_TITLE,
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return blnReturn;
             }
@@ -1147,7 +1142,7 @@ namespace QuavoNor
                 if (txtFileSizeMin.Text.Trim().Length <= 0)
                 {
                     txtFileSizeMin.Focus();
-                    MessageBox.Show("サイズ下限が入力されていません。", "エラー",
+                    MessageBox.Show(MSG_WRN_EMPTY_FILESIZEMIN, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
@@ -1157,7 +1152,7 @@ namespace QuavoNor
                 if (_ulSize == null)
                 {
                     txtFileSizeMin.Focus();
-                    MessageBox.Show("サイズ下限の入力に誤りがあります。\n（整数で入力してください）", "エラー",
+                    MessageBox.Show(MSG_WRN_INVALID_FILESIZEMIN, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
@@ -1168,7 +1163,7 @@ namespace QuavoNor
                 if (txtFileSizeMax.Text.Trim().Length <= 0)
                 {
                     txtFileSizeMax.Focus();
-                    MessageBox.Show("サイズ上限が入力されていません。", "エラー",
+                    MessageBox.Show(MSG_WRN_EMPTY_FILESIZEMAX, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
@@ -1176,7 +1171,7 @@ namespace QuavoNor
                 if (_ulSize == null)
                 {
                     txtFileSizeMax.Focus();
-                    MessageBox.Show("サイズ上限の入力に誤りがあります。\n（整数で入力してください）", "エラー",
+                    MessageBox.Show(MSG_WRN_INVALID_FILESIZEMAX, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
@@ -1189,7 +1184,7 @@ namespace QuavoNor
                 if (_ulSizeMin > _ulSizeMax)
                 {
                     txtFileSizeMin.Focus();
-                    MessageBox.Show("サイズの入力に誤りがあります。\n（上限と下限の順序が逆になっています）", "エラー",
+                    MessageBox.Show(MSG_WRN_INVALID_FILESIZE, MSG_ERR_TITLE,
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return blnReturn;
                 }
@@ -1335,32 +1330,32 @@ namespace QuavoNor
                 if (blnSearchCnt)
                 {
                     lblResultCnt.Text = "検索結果： ";
-                    lblResultCnt.Text += (String.Format("{0:#,0}", nSearchCnt));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_NUMBER_COMMA, nSearchCnt));
                     lblResultCnt.Text += " 件 ";
                     // Milliseconds become seconds with three decimals: 1234 ms shows "1.234 sec".
-                    lblResultCnt.Text += (String.Format("[{0:0.000} sec]", lElapsedMilliseconds / 1000F));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_TIMER, lElapsedMilliseconds / 1000F));
                     lblResultCnt.Visible = true;
                 }
                 else
                 {
                     lblResultCnt.Text = "検索結果： ";
-                    lblResultCnt.Text += (String.Format("{0:#,0}", g_nSearchCntAll));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_NUMBER_COMMA, g_nSearchCntAll));
                     lblResultCnt.Text += " 件中 ";
                     // Row positions are shown one-based: offset 100 with 100 rows reads "101 ～
                     // 200".
-                    lblResultCnt.Text += (String.Format("{0:#,0}", g_nSearchOffset + 1));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_NUMBER_COMMA, g_nSearchOffset + 1));
                     lblResultCnt.Text += " ～ ";
-                    lblResultCnt.Text += (String.Format("{0:#,0}", g_nSearchOffset + nSearchCnt));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_NUMBER_COMMA, g_nSearchOffset + nSearchCnt));
                     lblResultCnt.Text += " 件目 ";
                     // The narrowed count is shown only when one of the narrowing options is
                     // checked.
                     if ((chkDuplicateON.Checked) || (chkNoDuplicateON.Checked))
                     {
                         lblResultCnt.Text += "(絞込後： ";
-                        lblResultCnt.Text += (String.Format("{0:#,0}", nNarrowCnt));
+                        lblResultCnt.Text += (String.Format(FORMAT_STRING_NUMBER_COMMA, nNarrowCnt));
                         lblResultCnt.Text += " 件) ";
                     }
-                    lblResultCnt.Text += (String.Format("[{0:0.000} sec]", lElapsedMilliseconds / 1000F));
+                    lblResultCnt.Text += (String.Format(FORMAT_STRING_TIMER, lElapsedMilliseconds / 1000F));
                     lblResultCnt.Visible = true;
                 }
             }
@@ -1468,7 +1463,7 @@ namespace QuavoNor
             {
                 // Single quotes are doubled for the filter syntax, so it's.txt becomes
                 // 'it''s.txt'. The match follows the CaseSensitive setting of dtSource.
-                rows = dtSource.Select("file_name = '" + dr["file_name"].ToString().Replace("'", "''") + "'");
+                rows = dtSource.Select("file_name = '" + dr["file_name"].ToString().Replace(SINGLE_QUOTE, SINGLE_QUOTE_ESCAPE) + "'");
                 if (blnDuplicate)
                 {
                     if (rows.Length > 1)
@@ -1543,11 +1538,11 @@ namespace QuavoNor
                 {
                     // g_strType stays empty when both folders and files are wanted. "0" and "1"
                     // are the file_type values that the search query labels as folder and file.
-                    g_strType = "0";
+                    g_strType = FILE_TYPE_CD_FOLDER;
                 }
                 else if (optFileOnly.Checked)
                 {
-                    g_strType = "1";
+                    g_strType = FILE_TYPE_CD_FILE;
                 }
                 if (chkFileNameON.Checked) { g_strFileName = txtFileName.Text.Trim(); }
                 g_blnFileNameFuzzy = chkFileNameFuzzyON.Checked;
@@ -1561,24 +1556,24 @@ namespace QuavoNor
                     // for the first entry of strDTOperatorName; for other operators the Min field
                     // stays empty. The fixed "yyyy-MM-dd HH:mm:ss" form does not follow the
                     // picker's "yyyy/MM/dd" display format.
-                    g_strCreateDTMax = dtpCreateDTMax.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    g_strCreateDTMax = dtpCreateDTMax.Value.ToString(FORMAT_STRING_DB_DATETIME);
                     g_strCreateDTOperator = cmbCreateDTOperator.SelectedItem.ToString();
                     if (g_strCreateDTOperator.CompareTo(strDTOperatorName[0]) == 0)
-                    { g_strCreateDTMin = dtpCreateDTMin.Value.ToString("yyyy-MM-dd HH:mm:ss"); }
+                    { g_strCreateDTMin = dtpCreateDTMin.Value.ToString(FORMAT_STRING_DB_DATETIME); }
                 }
                 if (chkUpdateDTON.Checked)
                 {
-                    g_strUpdateDTMax = dtpUpdateDTMax.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    g_strUpdateDTMax = dtpUpdateDTMax.Value.ToString(FORMAT_STRING_DB_DATETIME);
                     g_strUpdateDTOperator = cmbUpdateDTOperator.SelectedItem.ToString();
                     if (g_strUpdateDTOperator.CompareTo(strDTOperatorName[0]) == 0)
-                    { g_strUpdateDTMin = dtpUpdateDTMin.Value.ToString("yyyy-MM-dd HH:mm:ss"); }
+                    { g_strUpdateDTMin = dtpUpdateDTMin.Value.ToString(FORMAT_STRING_DB_DATETIME); }
                 }
                 if (chkAccessDTON.Checked)
                 {
-                    g_strAccessDTMax = dtpAccessDTMax.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    g_strAccessDTMax = dtpAccessDTMax.Value.ToString(FORMAT_STRING_DB_DATETIME);
                     g_strAccessDTOperator = cmbAccessDTOperator.SelectedItem.ToString();
                     if (g_strAccessDTOperator.CompareTo(strDTOperatorName[0]) == 0)
-                    { g_strAccessDTMin = dtpAccessDTMin.Value.ToString("yyyy-MM-dd HH:mm:ss"); }
+                    { g_strAccessDTMin = dtpAccessDTMin.Value.ToString(FORMAT_STRING_DB_DATETIME); }
                 }
                 // blnCheckSearchConditions has already rejected a null result for these same
                 // inputs, so each field holds the byte count as decimal text.
@@ -1699,13 +1694,13 @@ namespace QuavoNor
             //---クエリに指定するフィールドを指定する---//
             if (blnSearchCnt)
             {
-                strFields = "COUNT(T11.file_id) AS cnt";
+                strFields = SELECT_FILEINFO_FIELDS_CNT;
                 strLimit = "";
                 strSearchOffset = "";
             }
             else
             {
-                strFields = " T11.file_id, T11.file_name, T11.created_dt, T11.modified_dt, T11.accessed_dt, T11.file_type, CASE WHEN T11.file_type = '0' THEN 'フォルダ' WHEN T11.file_type = '1' THEN 'ファイル' ELSE '不明' END AS file_type_name, T11.file_size, M11.full_path";
+                strFields = SELECT_FILEINFO_FIELDS;
                 strLimit = g_nSearchLimit.ToString();
                 strSearchOffset = g_nSearchOffset.ToString();
             }
@@ -1713,15 +1708,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -1745,7 +1740,7 @@ namespace QuavoNor
                         // checkAndSetting_beforeSearchFileInfo, not from the controls.
                         return Commons.getFileInfo(
                                     conn, g_strDriveNo, g_strVolumeNo,
-                                    "COUNT(T11.file_id) AS cnt",
+                                    SELECT_FILEINFO_FIELDS_CNT,
                                     g_strType, g_blnWithSystemFiles, g_strFileName, g_blnFileNameFuzzy,
                                     g_strExcludeName, g_blnExcludeFuzzy, g_strStartFolder,
                                     g_strCreateDTMin, g_strCreateDTMax, g_strCreateDTOperator,
@@ -1769,8 +1764,8 @@ namespace QuavoNor
                         //
                         sw.Stop();
                         MessageBox.Show(
-                                string.Format("指定された条件に該当するデータが存在しません。"),
-                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                string.Format(MSG_WRN_EMPTY_DB),
+                                MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
@@ -1812,8 +1807,8 @@ namespace QuavoNor
                         //
                         sw.Stop();
                         MessageBox.Show(
-                                string.Format("指定された条件に該当するデータが存在しません。"),
-                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                string.Format(MSG_WRN_EMPTY_DB),
+                                MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     else
@@ -1891,8 +1886,8 @@ namespace QuavoNor
             {
                 sw.Stop();
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -1939,7 +1934,7 @@ namespace QuavoNor
                 //---指定されたフォルダ/ファイルをエクスプローラで開く---//
                 if (!stFileInfo.Status) { return blnReturn; }
                 //
-                if (stFileInfo.FileType == "0")
+                if (stFileInfo.FileType == FILE_TYPE_CD_FOLDER)
                 {
                     System.Diagnostics.Process.Start("EXPLORER.EXE", "\"" + stFileInfo.FullPath + "\"");
                 }
@@ -1956,8 +1951,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                                string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                                MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return blnReturn;
         }
@@ -1986,7 +1981,7 @@ namespace QuavoNor
                 //---指定されたフォルダ/ファイルを開く---//
                 if (!stFileInfo.Status) { return blnReturn; }
                 //
-                if (stFileInfo.FileType == "0")
+                if (stFileInfo.FileType == FILE_TYPE_CD_FOLDER)
                 {
                     System.Diagnostics.Process.Start("EXPLORER.EXE", "\"" + stFileInfo.FullPath + "\"");
                 }
@@ -2004,8 +1999,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                                string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                                MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return blnReturn;
         }
@@ -2040,8 +2035,8 @@ namespace QuavoNor
             catch(Exception ex)
             {
                 MessageBox.Show(
-                                string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                                "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                                MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally
@@ -2112,7 +2107,7 @@ namespace QuavoNor
                 //---クエリを作成する---//
                 strQuery = Commons.editQuery_forFileInfo(
                                     g_strDriveNo, g_strVolumeNo,
-                                    " T11.file_id, T11.file_name, T11.created_dt, T11.modified_dt, T11.accessed_dt, CASE WHEN T11.file_type = '0' THEN 'フォルダ' WHEN T11.file_type = '1' THEN 'ファイル' ELSE '不明' END AS file_type_name, CASE WHEN T11.file_type = '0' THEN '' ELSE T11.file_size END AS file_size, M11.full_path",
+                                    SELECT_FILEINFO_FIELDS_CSV,
                                     g_strType, g_blnWithSystemFiles, g_strFileName, g_blnFileNameFuzzy,
                                     g_strExcludeName, g_blnExcludeFuzzy, g_strStartFolder,
                                     g_strCreateDTMin, g_strCreateDTMax, g_strCreateDTOperator,
@@ -2131,13 +2126,11 @@ namespace QuavoNor
                 //---クエリファイルを作成する---//
                 File.WriteAllText(strQueryFile, strQueryHeader + strQuery);
                 //
-                if(!File.Exists("sqlite3.exe"))
+                if(!File.Exists(SQLITE_EXE_FILE))
                 {
                     MessageBox.Show(
-                                    string.Format("データベース用システムファイル（sqlite3.exe）が存在しません。\n" +
-                                                    "実行環境を確認してください。\n" +
-                                                    "（解決方法が不明、または実行環境に問題が無い等の場合、本アプリの再インストールをお勧めします）\n"),
-                                    "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    string.Format(MSG_ERR_EMPTY_DB_EXE_FILE),
+                                    MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 //
@@ -2152,8 +2145,8 @@ namespace QuavoNor
                 {
                     sw.Stop();
                     MessageBox.Show(
-                                    "指定された条件に該当するデータが存在しません。",
-                                    "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    MSG_WRN_EMPTY_DB,
+                                    MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 // The temporary file is read as UTF-8 and the export is written as Shift_JIS, so
@@ -2166,15 +2159,15 @@ namespace QuavoNor
                 {
                     sw.Stop();
                     MessageBox.Show(
-                                    "指定された条件に該当するデータが存在しません。",
-                                    "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    MSG_WRN_EMPTY_DB,
+                                    MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 using (StreamWriter sw2 = new StreamWriter(strCsvExportPath, false, Encoding.GetEncoding("shift_jis")))
                 {
                     // There is one header name per selected column, in the same order as the field
                     // list passed to editQuery_forFileInfo.
-                    sw2.WriteLine("ID,名前,作成日時,更新日時,アクセス日時,種類,サイズ,格納先フォルダ");
+                    sw2.WriteLine(CSV_HEADER_LINE);
                     sw2.Write(strCsvContents);
                 }
                 //
@@ -2188,8 +2181,8 @@ namespace QuavoNor
             {
                 sw.Stop();
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -2203,7 +2196,7 @@ namespace QuavoNor
 
             //---終了メッセージを表示する---//
             MessageBox.Show(
-                        string.Format("CSV出力が終了しました。"),
+                        string.Format(MSG_INF_EXIT_EXPORT),
                         "BELLAREX", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -2218,15 +2211,15 @@ namespace QuavoNor
             //---作業用データベースに接続する---//
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(MAIN_DB_FILE);
                 if (conn.State != ConnectionState.Open)
                 { return; }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -2246,8 +2239,8 @@ namespace QuavoNor
             catch (Exception ex)
             {
                 MessageBox.Show(
-                        string.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message),
-                        "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        string.Format(MSG_ERR_SYSTEM_ABORT, ex.Message),
+                        MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally

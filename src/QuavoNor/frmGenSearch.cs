@@ -43,7 +43,7 @@ namespace QuavoNor
             // DB接続
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != System.Data.ConnectionState.Open)
                 {
                     return;
@@ -51,7 +51,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -87,7 +87,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             finally
@@ -115,7 +115,7 @@ namespace QuavoNor
             // DB接続
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != System.Data.ConnectionState.Open)
                 {
                     return;
@@ -123,7 +123,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -135,7 +135,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             finally
@@ -160,7 +160,7 @@ namespace QuavoNor
             // DB接続
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != System.Data.ConnectionState.Open)
                 {
                     return;
@@ -168,7 +168,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -182,7 +182,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             finally
@@ -209,7 +209,7 @@ namespace QuavoNor
             {
                 this.txtFileName.Focus();
 
-                MessageBox.Show("検索するファイル名が入力されていません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Constants.MSG_WRN_EMPTY_FILENAME, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -226,7 +226,7 @@ namespace QuavoNor
             {
                 this.txtFileName.Focus();
 
-                MessageBox.Show("対象となる解析履歴が選択されていません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Constants.MSG_WRN_NOSELECT_PROGRESS, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -235,7 +235,7 @@ namespace QuavoNor
              */
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != System.Data.ConnectionState.Open)
                 {
                     // MessageBox表示を行っていないのは、openDB関数内で表示を行っているため
@@ -244,7 +244,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -262,7 +262,7 @@ namespace QuavoNor
                 DataTable work = Commons.getProgressInfo_byName(conn, cmbPgInfo_Drive.SelectedValue.ToString(), cmbPgInfo_Volume.SelectedValue.ToString(), cmbPgInfo_BaseDT.SelectedValue.ToString());
                 if (work.Rows.Count <= 0)
                 {
-                    MessageBox.Show("指定された解析履歴に該当するデータが存在しません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Constants.MSG_WRN_EMPTY_DB_PROGRESSINFO, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 // Row 0 of the progress info is the base generation. Its drive and volume numbers
@@ -275,7 +275,7 @@ namespace QuavoNor
                 string[] fileids = Commons.getFileID_byName(conn, driveno, volumeno, txtFileName.Text.Trim(), this.chkFuzzySearch.Checked);
                 if (fileids.Length == 0)
                 {
-                    MessageBox.Show("指定されたファイル名に該当するデータが存在しません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Constants.MSG_WRN_EMPTY_DB_FILEINFO_BY_NAME, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -296,7 +296,7 @@ namespace QuavoNor
                 DataTable dtfilegen = this.getFileGeneration(conn, driveno, volumeno, fileids);
                 if (dtfilegen.Rows.Count <= 0)
                 {
-                    MessageBox.Show("指定されたファイルに該当する世代データが存在しません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Constants.MSG_WRN_EMPTY_DB_PROGRESSINFO_BY_FILEID, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -345,7 +345,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             finally
@@ -357,7 +357,7 @@ namespace QuavoNor
                 sw.Stop();
                 // This runs in finally, so the time is shown even after an error or an early
                 // return. Example: 1234 ms shows "[1.234 sec]".
-                this.lblProcTime.Text = string.Format("[{0:0.000} sec]", sw.ElapsedMilliseconds / 1000.0f);
+                this.lblProcTime.Text = string.Format(Constants.FORMAT_STRING_TIMER, sw.ElapsedMilliseconds / 1000.0f);
             }
         }
 
@@ -395,7 +395,7 @@ namespace QuavoNor
             {
                 this.txtFileName.Focus();
 
-                MessageBox.Show("基点となる世代データの検索が正しく行われていません。\n再度、「基点（世代0）検索」ボタンをクリックして処理を実行してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Constants.MSG_WRN_INVALID_BASE_PROGRESS, Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
 
             }
@@ -405,7 +405,7 @@ namespace QuavoNor
             {
                 this.txtFileName.Focus();
 
-                MessageBox.Show("基点となる世代以降に該当するデータが存在しません。", "世代検索", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Constants.MSG_INF_EMPTY_DB_FILEINFO, Constants.MSG_INF_TITLE_GENERATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -414,7 +414,7 @@ namespace QuavoNor
              */
             try
             {
-                conn = Commons.openDB("QuavoNor.db");
+                conn = Commons.openDB(Constants.MAIN_DB_FILE);
                 if (conn.State != System.Data.ConnectionState.Open)
                 {
                     // MessageBox表示を行っていないのは、openDB関数内で表示を行っているため
@@ -423,7 +423,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -537,7 +537,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             finally
@@ -580,7 +580,7 @@ namespace QuavoNor
 
             string strFilePath = "";
             string[] arrRouteSplit;
-            string[] arrNoneSplit = { "\\" };
+            string[] arrNoneSplit = { Constants.SEPARATOR_FILE_PATH };
             string strKey = "";
 
             // A row with a file_id is a file. Otherwise it is the summary row, whose file_path
@@ -593,7 +593,7 @@ namespace QuavoNor
                 // All segments but the last give the folder, so "\a\b\c.txt" is shown as "\a\b".
                 for (int nLoop = 0; nLoop < (arrRouteSplit.Length - 1); nLoop++)
                 {
-                    strFilePath += "\\";
+                    strFilePath += Constants.SEPARATOR_FILE_PATH;
                     strFilePath += arrRouteSplit[nLoop];
                 }
 
@@ -665,7 +665,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return nRet;
@@ -710,7 +710,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return nRet;
@@ -754,7 +754,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("データベース（作業進捗情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SEL_DB_PROGRESSINFO, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return nRet;
@@ -804,7 +804,7 @@ namespace QuavoNor
 
                         /* 保持パスの逆順化 */
                         string[] arrRouteSplit;
-                        string[] arrNoneSplit = { "\\" };
+                        string[] arrNoneSplit = { Constants.SEPARATOR_FILE_PATH };
                         arrRouteSplit = rowWork["file_path"].ToString().Split(arrNoneSplit, StringSplitOptions.RemoveEmptyEntries);
                         // The stored path is split on "\" and reversed before rejoining. The last
                         // segment after reversal becomes the file name. Example: "\c.txt\b\a"
@@ -813,7 +813,7 @@ namespace QuavoNor
                         strWork = "";
                         for (int nLoop2 = 0; nLoop2 < arrRouteSplit.Length; nLoop2++)
                         {
-                            strWork += "\\";
+                            strWork += Constants.SEPARATOR_FILE_PATH;
                             strWork += arrRouteSplit[nLoop2];
                         }
 
@@ -865,14 +865,14 @@ namespace QuavoNor
                 // treats the final row separately. Its file_name becomes the header of the last
                 // grid row.
                 dtTmp.Rows.Add(row1);
-                row1["file_name"] = "関連ファイル";
+                row1["file_name"] = Constants.DGV_HEADER_RELATE_FILES;
 
                 /* 変更をDataTableに対して確定 */
                 dtTmp.AcceptChanges();
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return dtTmp;
@@ -920,7 +920,7 @@ namespace QuavoNor
                         /*
                          * 世代0と同じパスのファイルを検索する
                          */
-                        rows = dtFileGenDB.Select("file_path = '" + dtTmp.Rows[nLoop]["file_path"].ToString().Replace("'", "''") + "'");
+                        rows = dtFileGenDB.Select("file_path = '" + dtTmp.Rows[nLoop]["file_path"].ToString().Replace(Constants.SINGLE_QUOTE, Constants.SINGLE_QUOTE_ESCAPE) + "'");
                         // The path is placed in a DataTable.Select filter literal with single
                         // quotes doubled, so a path containing ' still forms a valid expression.
                         // Only the first match is used.
@@ -972,7 +972,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("データベース（ファイル情報）からデータを取得できませんでした。\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SEL_DB_FILEINFO, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return dtFileGen;
@@ -1030,7 +1030,7 @@ namespace QuavoNor
                             }
                             else
                             {
-                                rowResult["status"] = "→";
+                                rowResult["status"] = Constants.DGV_CELL_SAME_FILE;
                             }
                         }
                     }
@@ -1038,7 +1038,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -1129,7 +1129,7 @@ namespace QuavoNor
             }
             catch (Exception ex)
             {
-                MessageBox.Show(String.Format("予期しないエラーが発生したため、処理が中断されました。\n\n（エラー概要）\n{0}", ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(String.Format(Constants.MSG_ERR_SYSTEM_ABORT, ex.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

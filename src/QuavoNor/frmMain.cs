@@ -92,7 +92,7 @@ namespace QuavoNor
                 return;
             }
 
-            SQLiteConnection conn = Commons.openDB("QuavoNor.db");
+            SQLiteConnection conn = Commons.openDB(Constants.MAIN_DB_FILE);
             try
             {
                 if (conn.State != ConnectionState.Open) { return; }
