@@ -36,28 +36,28 @@ internal static class Commons
         // Returns null when strSize is not a whole non-negative number or strUnit is not found in
         // strFileSizeUnitName. strFileSizeUnitName and nFileSizeUnitScale must stay parallel,
         // index for index. If the matched scale is 1024, "3" becomes 3072.
-        ulong conv_ulngSize = 0;
+        ulong ulngSize = 0;
         int nIdxName = 0;
-        ulong? conv_ulngBytes = null;
+        ulong? ulngBytes = null;
 
         try
         {
-            if (ulong.TryParse(strSize, out conv_ulngSize))
+            if (ulong.TryParse(strSize, out ulngSize))
             {
                 nIdxName = Array.IndexOf(Constants.strFileSizeUnitName, strUnit);
                 if (nIdxName >= 0)
                 {
-                    conv_ulngBytes = conv_ulngSize * (ulong)Constants.nFileSizeUnitScale[nIdxName];
+                    ulngBytes = ulngSize * (ulong)Constants.nFileSizeUnitScale[nIdxName];
                 }
             }
         }
         catch (Exception)
         {
             // Any exception leaves the result null, the same as unparseable input.
-            conv_ulngBytes = null;
+            ulngBytes = null;
         }
 
-        return conv_ulngBytes;
+        return ulngBytes;
     }
 
     //#####################################
@@ -72,19 +72,19 @@ internal static class Commons
         // unit name. Other sizes take the largest unit whose nFileSizeUnitScale is strictly below
         // the size, then divide by the nFileSizeUnitScaleBinary entry at the same index. All three
         // unit arrays must therefore stay parallel.
-        ulong conv_ulngSize = 0;
-        string conv_strSize = "";
+        ulong ulngSize = 0;
+        string strResult = "";
 
         try
         {
-            if (!ulong.TryParse(strSize, out conv_ulngSize))
+            if (!ulong.TryParse(strSize, out ulngSize))
             {
-                conv_strSize = strSize;
+                strResult = strSize;
             }
-            else if (conv_ulngSize == 0)
+            else if (ulngSize == 0)
             {
-                conv_strSize = conv_ulngSize.ToString();
-                conv_strSize += " " + Constants.strFileSizeUnitName[0];
+                strResult = ulngSize.ToString();
+                strResult += " " + Constants.strFileSizeUnitName[0];
             }
             else
             {
@@ -92,12 +92,12 @@ internal static class Commons
                 {
                     // The comparison is strict, so a size exactly equal to a scale is shown in the
                     // next smaller unit. If no scale is below the size, the result stays empty.
-                    if (conv_ulngSize > (ulong)Constants.nFileSizeUnitScale[i])
+                    if (ulngSize > (ulong)Constants.nFileSizeUnitScale[i])
                     {
                         // The result has two decimals and uses the current culture's separators.
                         // With a divisor of 1024, 1536 gives "1.50 " followed by the unit name.
-                        conv_strSize = string.Format("{0:#,0.00} ", (double)conv_ulngSize / Constants.nFileSizeUnitScaleBinary[i]);
-                        conv_strSize += Constants.strFileSizeUnitName[i];
+                        strResult = string.Format("{0:#,0.00} ", (double)ulngSize / Constants.nFileSizeUnitScaleBinary[i]);
+                        strResult += Constants.strFileSizeUnitName[i];
                         break;
                     }
                 }
@@ -105,10 +105,10 @@ internal static class Commons
         }
         catch (Exception)
         {
-            conv_strSize = "";
+            strResult = "";
         }
 
-        return conv_strSize;
+        return strResult;
     }
 
     //#####################################
@@ -119,28 +119,28 @@ internal static class Commons
     /// <returns>適した単位で表記された文字列。</returns>
     public static string convFileSizeWithUnitFull(string strSize)
     {
-        ulong conv_ulngSize = 0;
-        string conv_strSize = "";
+        ulong ulngSize = 0;
+        string strResult = "";
 
         try
         {
-            if (!ulong.TryParse(strSize, out conv_ulngSize))
+            if (!ulong.TryParse(strSize, out ulngSize))
             {
-                conv_strSize = strSize;
+                strResult = strSize;
             }
             else
             {
                 // Both parts come from the same number, e.g. 1536 with a 1024 divisor gives 1.50
                 // and the unit name, followed by (1,536 バイト).
-                conv_strSize = string.Format("{0} ({1:#,0} バイト)", convFileSizeWithUnit(strSize), conv_ulngSize);
+                strResult = string.Format("{0} ({1:#,0} バイト)", convFileSizeWithUnit(strSize), ulngSize);
             }
         }
         catch (Exception)
         {
-            conv_strSize = "";
+            strResult = "";
         }
 
-        return conv_strSize;
+        return strResult;
     }
 
     //#####################################
@@ -151,25 +151,25 @@ internal static class Commons
     /// <returns>日付文字列（yyyy-MM-dd HH:mm:ss）。</returns>
     public static string convDateString_forSQLite(string strSource)
     {
-        DateTime conv_dtmSource;
-        string conv_strResult = "";
+        DateTime dtmSource;
+        string strResult = "";
 
         try
         {
             // DateTime.Parse follows the current culture. Text it cannot read makes the result an
             // empty string.
-            conv_dtmSource = DateTime.Parse(strSource);
+            dtmSource = DateTime.Parse(strSource);
             // This layout sorts as text in time order, which the text comparisons on vc_created_dt
             // depend on. In a custom pattern ':' is the current culture's time separator, so the
             // output matches stored values only where that separator is ':'.
-            conv_strResult = conv_dtmSource.ToString(Constants.FORMAT_STRING_DB_DATETIME);
+            strResult = dtmSource.ToString(Constants.FORMAT_STRING_DB_DATETIME);
         }
         catch (Exception)
         {
-            conv_strResult = "";
+            strResult = "";
         }
 
-        return conv_strResult;
+        return strResult;
     }
 
     //#####################################
@@ -237,37 +237,37 @@ internal static class Commons
         // Returns one node per child folder ("0" selects folders only), sorted by name. It returns
         // null when there are no child folders or the lookup fails, so callers must handle null.
         // Names listed in mst_exclude_file are already removed by getFileInfo.
-        int conv_nChildNodeCnt = 0;
-        DataTable conv_dtChild;
-        TreeNode[] conv_aryChild = null;
+        int nChildNodeCnt = 0;
+        DataTable dtChild;
+        TreeNode[] aryChild = null;
 
         try
         {
             // 該当ディレクトリ配下のファイル情報を取得する。
-            conv_dtChild = getFileInfo(conn, strDriveNo, strVolumeNo, strParentID, Constants.FILE_TYPE_CD_FOLDER);
+            dtChild = getFileInfo(conn, strDriveNo, strVolumeNo, strParentID, Constants.FILE_TYPE_CD_FOLDER);
 
-            conv_nChildNodeCnt = conv_dtChild.Rows.Count;
-            if (conv_nChildNodeCnt > 0)
+            nChildNodeCnt = dtChild.Rows.Count;
+            if (nChildNodeCnt > 0)
             {
                 // ノードを作成する。
-                conv_dtChild.CaseSensitive = false;
+                dtChild.CaseSensitive = false;
                 // The sort follows the CaseSensitive = false set just above, so "abc" and "ABD"
                 // sort next to each other.
-                DataRow[] drNode = conv_dtChild.Select("", "file_name ASC");
-                conv_aryChild = new TreeNode[conv_nChildNodeCnt];
+                DataRow[] drNode = dtChild.Select("", "file_name ASC");
+                aryChild = new TreeNode[nChildNodeCnt];
                 int k = 0;
                 foreach (DataRow row in drNode)
                 {
                     // Image index 0 is used normally and 1 when selected. Name keeps the file_id
                     // so the node can be tied back to its row, and Text is the display name.
-                    conv_aryChild[k] = new TreeNode("", 0, 1);
-                    conv_aryChild[k].Text = row["file_name"].ToString();
-                    conv_aryChild[k].Name = row["file_id"].ToString();
+                    aryChild[k] = new TreeNode("", 0, 1);
+                    aryChild[k].Text = row["file_name"].ToString();
+                    aryChild[k].Name = row["file_id"].ToString();
 
                     // Every folder gets a dummy "..." child so the TreeView draws it as
                     // expandable, even a folder that turns out to be empty. Its real children are
                     // not loaded here.
-                    conv_aryChild[k].Nodes.Add(Constants.TREE_VIEW_DUMMY);
+                    aryChild[k].Nodes.Add(Constants.TREE_VIEW_DUMMY);
 
                     k++;
                 }
@@ -278,7 +278,7 @@ internal static class Commons
             MessageBox.Show(string.Format(Constants.MSG_ERR_SYSTEM_ABORT, e01.Message), Constants.MSG_ERR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        return conv_aryChild;
+        return aryChild;
     }
 
     //#####################################
@@ -361,11 +361,11 @@ internal static class Commons
     public static Constants.ST_FILEINFO getFullPath_fromDataGridView(DataGridView dgvData, int nRow
                                                             , string strDriveName, bool blnShowWarnDialog)
     {
-        string conv_strFileType = "";
-        string conv_strFileTypeName = "";
-        string conv_strParentPath = "";
-        string conv_strItemName = "";
-        string conv_strFullPath = "";
+        string strFileType = "";
+        string strFileTypeName = "";
+        string strParentPath = "";
+        string strItemName = "";
+        string strFullPath = "";
 
         Constants.ST_FILEINFO FileInfo;
         FileInfo.Status = false;
@@ -376,31 +376,31 @@ internal static class Commons
         FileInfo.ItemName = "";
         FileInfo.FullPath = "";
 
-        conv_strFileType = dgvData["file_type", nRow].Value.ToString();
-        conv_strFileTypeName = dgvData["file_type_name", nRow].Value.ToString();
-        conv_strParentPath = dgvData["full_path", nRow].Value.ToString();
-        conv_strItemName = dgvData["file_name", nRow].Value.ToString();
+        strFileType = dgvData["file_type", nRow].Value.ToString();
+        strFileTypeName = dgvData["file_type_name", nRow].Value.ToString();
+        strParentPath = dgvData["full_path", nRow].Value.ToString();
+        strItemName = dgvData["file_name", nRow].Value.ToString();
 
         // フルパスを再構成する。
         strDriveName = strDriveName.TrimEnd('\\');
         // The drive's trailing backslash is removed and one is inserted before the name. So "C:\"
         // with parent "\Users\a" and name "b.txt" gives "C:\Users\a\b.txt", and an empty parent
         // gives "C:\b.txt". full_path is expected without the drive and with a leading backslash.
-        conv_strFullPath = strDriveName + conv_strParentPath + Constants.SEPARATOR_FILE_PATH + conv_strItemName;
+        strFullPath = strDriveName + strParentPath + Constants.SEPARATOR_FILE_PATH + strItemName;
 
         // 各タイプ別にパスの存在チェックを行う。
-        if (conv_strFileType == Constants.FILE_TYPE_CD_FOLDER)
+        if (strFileType == Constants.FILE_TYPE_CD_FOLDER)
         {
             // The check reflects the disk now, not the scan: a "0" row must be an existing folder,
             // and any other type an existing file.
-            if (Directory.Exists(conv_strFullPath))
+            if (Directory.Exists(strFullPath))
             {
                 FileInfo.Status = true;
             }
         }
         else
         {
-            if (File.Exists(conv_strFullPath))
+            if (File.Exists(strFullPath))
             {
                 FileInfo.Status = true;
             }
@@ -411,18 +411,18 @@ internal static class Commons
         {
             if (blnShowWarnDialog)
             {
-                MessageBox.Show(string.Format(Constants.MSG_WRN_PATH_NOT_EXIST, conv_strFileTypeName)
+                MessageBox.Show(string.Format(Constants.MSG_WRN_PATH_NOT_EXIST, strFileTypeName)
                                 , Constants.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         else
         {
-            FileInfo.FileType = conv_strFileType;
-            FileInfo.FileTypeName = conv_strFileTypeName;
+            FileInfo.FileType = strFileType;
+            FileInfo.FileTypeName = strFileTypeName;
             FileInfo.DriveName = strDriveName;
-            FileInfo.ParentPath = conv_strParentPath;
-            FileInfo.ItemName = conv_strItemName;
-            FileInfo.FullPath = conv_strFullPath;
+            FileInfo.ParentPath = strParentPath;
+            FileInfo.ItemName = strItemName;
+            FileInfo.FullPath = strFullPath;
         }
 
         // When Status is false every other field is an empty string, DriveName included. Otherwise
@@ -1570,18 +1570,18 @@ internal static class Commons
     /// <returns>整数表記の文字列。</returns>
     private static string toSqlInteger(string strValue)
     {
-        decimal conv_decValue;
+        decimal decValue;
 
         // NumberStyles.Integer with InvariantCulture allows surrounding whitespace and a leading
         // sign, but no group separator or decimal point. Parsing into decimal and printing it back
         // normalises the text: " 0042 " becomes "42" and "-7" stays "-7", while "1,000" and "4.5"
         // throw. A null value throws from Trim.
-        if (!decimal.TryParse(strValue.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out conv_decValue))
+        if (!decimal.TryParse(strValue.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out decValue))
         {
             throw new FormatException(string.Format("整数として解釈できない値が指定されました。（{0}）", strValue));
         }
 
-        return conv_decValue.ToString(CultureInfo.InvariantCulture);
+        return decValue.ToString(CultureInfo.InvariantCulture);
     }
 
     //#####################################

@@ -701,7 +701,7 @@ namespace QuavoNor
                 Graphics g = cmbPgInfo_Drive.CreateGraphics();
                 foreach (DataRowView item in cmbPgInfo_Drive.Items)
                 {
-                    nWidth = (int)Math.Max((float)nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Drive.Font).Width);
+                    nWidth = (int)Math.Max(nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Drive.Font).Width);
                 }
                 g.Dispose();
                 cmbPgInfo_Drive.DropDownWidth = nWidth;
@@ -745,7 +745,7 @@ namespace QuavoNor
                 Graphics g = cmbPgInfo_Volume.CreateGraphics();
                 foreach (DataRowView item in cmbPgInfo_Volume.Items)
                 {
-                    nWidth = (int)Math.Max((float)nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Volume.Font).Width);
+                    nWidth = (int)Math.Max(nWidth, g.MeasureString(item.Row[0].ToString(), cmbPgInfo_Volume.Font).Width);
                 }
                 g.Dispose();
                 cmbPgInfo_Volume.DropDownWidth = nWidth;
