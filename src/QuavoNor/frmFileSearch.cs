@@ -24,7 +24,7 @@ namespace QuavoNor
         // メンバ変数
         //-------------
         //
-        public int g_nSearchLimit = 100;                // 一度の検索での取得件数
+        public int g_nSearchLimit = SEARCH_FILE_LIMIT;  // 一度の検索での取得件数
         //
         public FormWindowState myWindowState;          // ウィンドウ状態
         /// <summary>
